@@ -10,7 +10,7 @@ public class Tests {
 		vehicle.transform.rotation = rotation;
 		vehicle.AddComponent<Renderer>().bounds = new(default, new(1, 0, 0));
 		var config = vehicle.AddComponent<RCC_CameraConfig>();
-		Assert.Equal((.6f, 1f, rotation), (config.distance, config.height, vehicle.transform.rotation));
+		Assert.Equal((1.2f, 1f, rotation), (config.distance, config.height, vehicle.transform.rotation));
 	}
 
 	[Fact]
