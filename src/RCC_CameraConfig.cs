@@ -22,8 +22,8 @@ public class RCC_CameraConfig : MonoBehaviour {
 			// Rotation is zeroed first because Renderer.bounds are world-axis-aligned, so a turned
 			// vehicle would report inflated extents. Example: largest half-size 2.5 gives distance
 			// 6 and height 1.25.
-			distance = (MaxBoundsExtent(transform)) * 2.4f;
-			height = (MaxBoundsExtent(transform)) * .5f;
+			distance = MaxBoundsExtent(transform) * 2.4f;
+			height = MaxBoundsExtent(transform) * .5f;
 
 			// Height is floored at one unit so small props still get a usable camera height.
 			if (height < 1f)
