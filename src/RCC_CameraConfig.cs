@@ -73,8 +73,7 @@ public class RCC_CameraConfig : MonoBehaviour {
         }
 
         // With no renderers counted, the default Bounds has zero extents, so this returns 0.
-        float maxExtent = Mathf.Max(combinedBounds.extents.x, combinedBounds.extents.y, combinedBounds.extents.z);
-        return maxExtent;
+        return Mathf.Max(combinedBounds.extents.x, combinedBounds.extents.y, combinedBounds.extents.z);
 
     }
 
